@@ -189,6 +189,36 @@ namespace dxapiLib
         [System.Runtime.InteropServices.DispIdAttribute(16)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
         public virtual extern object GetVersion();
+        
+        /// <summary>
+        /// OnConnection Event
+        /// </summary>
+        public virtual extern event _DdxapiEvents_OnConnectionEventHandler OnConnection;
+        
+        /// <summary>
+        /// OnDisconnection Event
+        /// </summary>
+        public virtual extern event _DdxapiEvents_OnDisconnectionEventHandler OnDisconnection;
+        
+        /// <summary>
+        /// OnError Event
+        /// </summary>
+        public virtual extern event _DdxapiEvents_OnErrorEventHandler OnError;
+        
+        /// <summary>
+        /// OnDataReceived Event
+        /// </summary>
+        public virtual extern event _DdxapiEvents_OnDataReceivedEventHandler OnDataReceived;
+        
+        /// <summary>
+        /// OnStatusChanged Event
+        /// </summary>
+        public virtual extern event _DdxapiEvents_OnStatusChangedEventHandler OnStatusChanged;
+        
+        /// <summary>
+        /// OnMessageReceived Event
+        /// </summary>
+        public virtual extern event _DdxapiEvents_OnMessageReceivedEventHandler OnMessageReceived;
     }
 }
 

@@ -120,6 +120,15 @@ namespace dxapiLib {
     }
     
     /// <summary>
+    /// dxapi coclass interface
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("6586855C-BB29-434E-ACFE-C4533EDABD3D")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(dxapiClass))]
+    public interface dxapi : _Ddxapi, _DdxapiEvents_Event {
+    }
+    
+    /// <summary>
     /// _Ddxapi Events interface
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -180,6 +189,25 @@ namespace dxapiLib {
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DdxapiEvents_OnMessageReceivedEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string message_type, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string message_id);
+    
+    /// <summary>
+    /// _DdxapiEvents managed event interface
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DdxapiEvents), typeof(_DdxapiEvents_EventProvider))]
+    public interface _DdxapiEvents_Event {
+        
+        event _DdxapiEvents_OnConnectionEventHandler OnConnection;
+        
+        event _DdxapiEvents_OnDisconnectionEventHandler OnDisconnection;
+        
+        event _DdxapiEvents_OnErrorEventHandler OnError;
+        
+        event _DdxapiEvents_OnDataReceivedEventHandler OnDataReceived;
+        
+        event _DdxapiEvents_OnStatusChangedEventHandler OnStatusChanged;
+        
+        event _DdxapiEvents_OnMessageReceivedEventHandler OnMessageReceived;
+    }
     
     /// <summary>
     /// ClassInterfaceType.None stops a class interface from being generated, so COM reaches this
@@ -291,6 +319,73 @@ namespace dxapiLib {
             this.m_OnDataReceivedDelegate = null;
             this.m_OnStatusChangedDelegate = null;
             this.m_OnMessageReceivedDelegate = null;
+        }
+    }
+    
+    /// <summary>
+    /// Hooks managed handlers to the control's _DdxapiEvents connection point, one sink per handler.
+    /// </summary>
+    internal sealed class _DdxapiEvents_EventProvider : _DdxapiEvents_Event {
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private System.Collections.Generic.List<_DdxapiEvents_SinkHelper> m_aEventSinkHelpers;
+        
+        public _DdxapiEvents_EventProvider(object pSrc) {
+            System.Guid eventsGuid = typeof(_DdxapiEvents).GUID;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pSrc)).FindConnectionPoint(ref eventsGuid, out this.m_ConnectionPoint);
+            this.m_aEventSinkHelpers = new System.Collections.Generic.List<_DdxapiEvents_SinkHelper>();
+        }
+        
+        /// <summary>
+        /// Creates a sink, advises it and keeps it; the caller sets its handler.
+        /// </summary>
+        private _DdxapiEvents_SinkHelper AdviseSink() {
+            _DdxapiEvents_SinkHelper sink = new _DdxapiEvents_SinkHelper();
+            this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
+            this.m_aEventSinkHelpers.Add(sink);
+            return sink;
+        }
+        
+        /// <summary>
+        /// Unadvises and drops the first kept sink that holds the handler.
+        /// </summary>
+        private void UnadviseSink(System.Predicate<_DdxapiEvents_SinkHelper> holdsHandler) {
+            int index = this.m_aEventSinkHelpers.FindIndex(holdsHandler);
+            if ((index >= 0)) {
+                this.m_ConnectionPoint.Unadvise(this.m_aEventSinkHelpers[index].m_dwCookie);
+                this.m_aEventSinkHelpers.RemoveAt(index);
+            }
+        }
+        
+        public event _DdxapiEvents_OnConnectionEventHandler OnConnection {
+            add { this.AdviseSink().m_OnConnectionDelegate = value; }
+            remove { this.UnadviseSink(sink => ((sink.m_OnConnectionDelegate != null) && sink.m_OnConnectionDelegate.Equals(value))); }
+        }
+        
+        public event _DdxapiEvents_OnDisconnectionEventHandler OnDisconnection {
+            add { this.AdviseSink().m_OnDisconnectionDelegate = value; }
+            remove { this.UnadviseSink(sink => ((sink.m_OnDisconnectionDelegate != null) && sink.m_OnDisconnectionDelegate.Equals(value))); }
+        }
+        
+        public event _DdxapiEvents_OnErrorEventHandler OnError {
+            add { this.AdviseSink().m_OnErrorDelegate = value; }
+            remove { this.UnadviseSink(sink => ((sink.m_OnErrorDelegate != null) && sink.m_OnErrorDelegate.Equals(value))); }
+        }
+        
+        public event _DdxapiEvents_OnDataReceivedEventHandler OnDataReceived {
+            add { this.AdviseSink().m_OnDataReceivedDelegate = value; }
+            remove { this.UnadviseSink(sink => ((sink.m_OnDataReceivedDelegate != null) && sink.m_OnDataReceivedDelegate.Equals(value))); }
+        }
+        
+        public event _DdxapiEvents_OnStatusChangedEventHandler OnStatusChanged {
+            add { this.AdviseSink().m_OnStatusChangedDelegate = value; }
+            remove { this.UnadviseSink(sink => ((sink.m_OnStatusChangedDelegate != null) && sink.m_OnStatusChangedDelegate.Equals(value))); }
+        }
+        
+        public event _DdxapiEvents_OnMessageReceivedEventHandler OnMessageReceived {
+            add { this.AdviseSink().m_OnMessageReceivedDelegate = value; }
+            remove { this.UnadviseSink(sink => ((sink.m_OnMessageReceivedDelegate != null) && sink.m_OnMessageReceivedDelegate.Equals(value))); }
         }
     }
 }
